@@ -1,0 +1,7 @@
+using System.Windows;
+using RssReader.Data;
+
+namespace RssReader {
+	public partial class App : Application {
+	}
+}
