@@ -37,8 +37,7 @@ namespace RssReader.Tests {
 		public void EveryBindingPathInTheWindowNamesAPublicProperty() {
 			string xaml = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "MainWindow.xaml"));
 			Type[] dataTypes = typeof(TestViewModel).Assembly.GetTypes().Where(type => type.Namespace == "RssReader.Data").ToArray();
-			string[] paths = Regex.Matches(xaml, @"\{Binding (\w+)\}|DisplayMemberPath=""(\w+)""")
-				.Select(match => match.Groups[1].Success ? match.Groups[1].Value : match.Groups[2].Value).ToArray();
+			string[] paths = Regex.Matches(xaml, @"(?:\{Binding |DisplayMemberPath="")(\w+)").Select(match => match.Groups[1].Value).ToArray();
 
 			Assert.NotEmpty(paths);
 			Assert.All(paths, path => Assert.Contains(dataTypes, type => type.GetProperty(path) != null));
