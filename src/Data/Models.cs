@@ -65,13 +65,9 @@ namespace RssReader.Data {
 			ObservableCollection<BindingListWithHeader> obsList = new ObservableCollection<BindingListWithHeader>();
 
 			// Counts 4, 5 and 2 give groups of that many rows, labelled Header_0 to Header_2.
-			BindingListWithHeader firstList = CreateListWithHeader(4, 0);
-			BindingListWithHeader secondList = CreateListWithHeader(5, 1);
-			BindingListWithHeader thirdList = CreateListWithHeader(2, 2);
-
-			obsList.Add(firstList);
-			obsList.Add(secondList);
-			obsList.Add(thirdList);
+			obsList.Add(CreateListWithHeader(4, 0));
+			obsList.Add(CreateListWithHeader(5, 1));
+			obsList.Add(CreateListWithHeader(2, 2));
 
 			return obsList;
 		}
@@ -84,8 +80,7 @@ namespace RssReader.Data {
 			BindingListWithHeader list = new BindingListWithHeader();
 			list.Header = string.Format("Header_{0}", headerIndex);
 			for (var i = 0; i < elementsCount; i++) {
-				var gameBinding = new GameBindingViewModel { Name1 = string.Format("Name Left_{0}_{1}", headerIndex, i), Name2 = string.Format("Name Right_{0}_{1}", headerIndex, i) };
-				list.Add(gameBinding);
+				list.Add(new GameBindingViewModel { Name1 = string.Format("Name Left_{0}_{1}", headerIndex, i), Name2 = string.Format("Name Right_{0}_{1}", headerIndex, i) });
 			}
 
 			return list;
