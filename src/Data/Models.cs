@@ -38,9 +38,9 @@ namespace RssReader.Data {
 		public ObservableCollection<BindingListWithHeader> ListOfLists { get; set; }
 
 		public TestViewModel() {
-			DevicesList = TestViewModel.CreateDevicesList();
-			DeviceProperties = TestViewModel.CreateDeviceProperties();
-			ListOfLists = TestViewModel.CreateListOfLists();
+			DevicesList = CreateDevicesList();
+			DeviceProperties = CreateDeviceProperties();
+			ListOfLists = CreateListOfLists();
 		}
 
 		private static ObservableCollection<DeviceViewModel> CreateDevicesList() {
