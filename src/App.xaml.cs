@@ -1,5 +1,4 @@
 using System.Windows;
-using RssReader.Data;
 
 namespace RssReader {
 	public partial class App : Application {
